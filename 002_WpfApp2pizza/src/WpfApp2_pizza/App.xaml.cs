@@ -1,6 +1,6 @@
 using System.Windows;
 
-namespace WpfApp1_pizza
+namespace WpfApp2_pizza
 {
     public partial class App: Application
     {
