@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using WpfApp2_pizza.VM;
 using Xunit;
@@ -37,12 +38,15 @@ namespace PizzaTests
         }
 
         [Fact]
-        public void SelectAllWantsEveryTopping()
+        public void SelectAllWantsEveryToppingAndRaisesTotalPrice()
         {
             var vm = new ViewModel();
+            var raised = new List<string>();
+            vm.OnePizza.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
             SelectAll(vm);
 
             Assert.Equal(4050, vm.OnePizza.TotalPrice);
+            Assert.Contains(nameof(PizzaVM.TotalPrice), raised);
         }
 
         [Fact]
